@@ -19,7 +19,7 @@ namespace WindowsFormsApp5
         /// </summary>
         public void func()
         {
-            WebRequest istek = WebRequest.Create("https://koineks.com/ticker");
+            WebRequest istek = WebRequest.Create(System.Environment.GetEnvironmentVariable("TICKER_URL") ?? "https://koineks.com/ticker");
             // Network and HTTP errors throw here, before any control changes. Nothing in this
             // method catches them.
             WebResponse yanit = istek.GetResponse();
