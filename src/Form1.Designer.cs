@@ -4,6 +4,15 @@ namespace WindowsFormsApp5
     {
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer1.Enabled = true;
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.timer2.Enabled = true;
+            this.timer2.Interval = 60000;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             this.label1 = AddLabel(1, 0, "Current");
             this.label2 = AddLabel(2, 0, "Change");
             this.label2.Width = 215;
@@ -55,7 +64,7 @@ namespace WindowsFormsApp5
             this.high4 = AddLabel(4, 5, "");
             this.low4 = AddLabel(5, 5, "");
             this.vol4 = AddLabel(6, 5, "");
-            this.stopwatch = AddLabel(0, 6, "");
+            this.stopwatch = AddLabel(0, 6, this.i.ToString());
             this.ClientSize = new System.Drawing.Size(820, 220);
             this.Text = "Form1";
             this.Load += new System.EventHandler(this.Form1_Load);

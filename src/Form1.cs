@@ -87,5 +87,17 @@ namespace WindowsFormsApp5
             // the controls, so code called from here finds every label already created.
             func();
         }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            // Counts the seconds left to the next refresh, 59 down to 0, then starts again.
+            i = i == 0 ? 59 : i - 1;
+            stopwatch.Text = i.ToString();
+        }
+
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            func();
+        }
     }
 }

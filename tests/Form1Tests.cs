@@ -80,4 +80,28 @@ public class Form1Tests : IDisposable
             Assert.True(Shown(form, "r2"));
         }
     }
+
+    private static void Tick(Form1 form, string timer)
+    {
+        typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<System.Windows.Forms.Timer>(form, timer), new object[] { EventArgs.Empty });
+    }
+
+    [Fact]
+    public void TimersCountDownAndRefreshTheRows()
+    {
+        body = Feed("415000.00", "-2.5", "1.25", "0");
+        using (Form1 form = new Form1())
+        {
+            form.Show();
+            body = Feed("420000.00", "-2.5", "1.25", "0");
+            Tick(form, "timer2");
+            Assert.Equal("420000.00", Field<Label>(form, "curr0").Text);
+            Assert.Equal("59", Field<Label>(form, "stopwatch").Text);
+            Tick(form, "timer1");
+            Assert.Equal("58", Field<Label>(form, "stopwatch").Text);
+            form.i = 0;
+            Tick(form, "timer1");
+            Assert.Equal("59", Field<Label>(form, "stopwatch").Text);
+        }
+    }
 }
