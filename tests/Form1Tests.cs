@@ -37,12 +37,12 @@ public class Form1Tests : IDisposable
         listener.Close();
     }
 
-    private static string Feed(string btcCurrent, string btc, string eth, string ltc)
+    private static string Feed(string btcCurrent)
     {
         string coin = "{{\"name\":\"{0}\",\"current\":\"{1}\",\"change_amount\":\"5.00\",\"change_percentage\":\"{2}\",\"high\":\"9.00\",\"low\":\"1.00\",\"volume\":\"3.50\"}}";
-        return "{\"BTC\":" + string.Format(coin, "Bitcoin", btcCurrent, btc)
-            + ",\"ETH\":" + string.Format(coin, "Ethereum", "2.00", eth)
-            + ",\"LTC\":" + string.Format(coin, "Litecoin", "3.00", ltc)
+        return "{\"BTC\":" + string.Format(coin, "Bitcoin", btcCurrent, "-2.5")
+            + ",\"ETH\":" + string.Format(coin, "Ethereum", "2.00", "1.25")
+            + ",\"LTC\":" + string.Format(coin, "Litecoin", "3.00", "0")
             + ",\"DASH\":" + string.Format(coin, "Dash", "4.00", "1.00")
             + ",\"DOGE\":" + string.Format(coin, "Dogecoin", "5.00", "1.00") + "}";
     }
@@ -60,7 +60,7 @@ public class Form1Tests : IDisposable
     [Fact]
     public void ShowFillsTheRowsFromTheFeed()
     {
-        body = Feed("415000.00", "-2.5", "1.25", "0");
+        body = Feed("415000.00");
         using (Form1 form = new Form1())
         {
             form.Show();
@@ -89,11 +89,11 @@ public class Form1Tests : IDisposable
     [Fact]
     public void TimersCountDownAndRefreshTheRows()
     {
-        body = Feed("415000.00", "-2.5", "1.25", "0");
+        body = Feed("415000.00");
         using (Form1 form = new Form1())
         {
             form.Show();
-            body = Feed("420000.00", "-2.5", "1.25", "0");
+            body = Feed("420000.00");
             Tick(form, "timer2");
             Assert.Equal("420000.00", Field<Label>(form, "curr0").Text);
             Assert.Equal("59", Field<Label>(form, "stopwatch").Text);
