@@ -22,11 +22,14 @@ namespace WindowsFormsApp5
             WebRequest istek = WebRequest.Create(System.Environment.GetEnvironmentVariable("TICKER_URL") ?? "https://koineks.com/ticker");
             // Network and HTTP errors throw here, before any control changes. Nothing in this
             // method catches them.
-            WebResponse yanit = istek.GetResponse();
-            StreamReader okuyucu = new StreamReader(yanit.GetResponseStream());
             // The parsed object is dynamic, so a missing coin or field fails only at run time, and
             // any updates already made stay applied.
-            dynamic value = JObject.Parse(okuyucu.ReadToEnd());
+            dynamic value;
+            using (WebResponse yanit = istek.GetResponse())
+            using (StreamReader okuyucu = new StreamReader(yanit.GetResponseStream()))
+            {
+                value = JObject.Parse(okuyucu.ReadToEnd());
+            }
             // A change of exactly zero matches neither branch, so both controls of the pair keep
             // their previous visibility.
             if(value[("BTC")]["change_percentage"] < 0)
