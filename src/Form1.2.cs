@@ -20,11 +20,11 @@ namespace WindowsFormsApp5
         public void func()
         {
             WebRequest istek = WebRequest.Create(System.Environment.GetEnvironmentVariable("TICKER_URL") ?? "https://koineks.com/ticker");
-            // Network and HTTP errors throw here, before any control changes. Nothing in this
-            // method catches them.
             // The parsed object is dynamic, so a missing coin or field fails only at run time, and
             // any updates already made stay applied.
             dynamic value;
+            // Network and HTTP errors throw here, before any control changes. Nothing in this
+            // method catches them.
             using (WebResponse yanit = istek.GetResponse())
             using (StreamReader okuyucu = new StreamReader(yanit.GetResponseStream()))
             {
