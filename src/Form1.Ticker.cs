@@ -17,7 +17,7 @@ namespace WindowsFormsApp5
         /// ETH, LTC, DASH and DOGE in every label set, so keep that order when adding or moving a
         /// coin.
         /// </summary>
-        public void func()
+        public void RefreshTicker()
         {
             WebRequest istek = WebRequest.Create(System.Environment.GetEnvironmentVariable("TICKER_URL") ?? "https://koineks.com/ticker");
             // The parsed object is dynamic, so a missing coin or field fails only at run time, and

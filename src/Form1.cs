@@ -85,7 +85,7 @@ namespace WindowsFormsApp5
         {
             // Load fires once, before the form is first shown and after the constructor has built
             // the controls, so code called from here finds every label already created.
-            func();
+            RefreshTicker();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -97,7 +97,7 @@ namespace WindowsFormsApp5
 
         private void timer2_Tick(object sender, EventArgs e)
         {
-            func();
+            RefreshTicker();
         }
     }
 }
