@@ -64,7 +64,7 @@ namespace WindowsFormsApp5
             this.high4 = AddLabel(4, 5, "");
             this.low4 = AddLabel(5, 5, "");
             this.vol4 = AddLabel(6, 5, "");
-            this.stopwatch = AddLabel(0, 6, this.i.ToString());
+            this.stopwatch = AddLabel(0, 6, this.secondsLeft.ToString());
             this.ClientSize = new System.Drawing.Size(820, 220);
             this.Text = "Form1";
             this.Load += new System.EventHandler(this.Form1_Load);

@@ -76,10 +76,10 @@ namespace WindowsFormsApp5
             InitializeComponent();
         }
         /// <summary>
-        /// Field initializers run before the constructor body, so i already holds 59 when
-        /// InitializeComponent runs and when Load fires.
+        /// Field initializers run before the constructor body, so secondsLeft already holds 59
+        /// when InitializeComponent runs and when Load fires.
         /// </summary>
-        public int i = 59;
+        public int secondsLeft = 59;
 
         private void Form1_Load(object sender, EventArgs e)
         {
@@ -91,8 +91,8 @@ namespace WindowsFormsApp5
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Counts the seconds left to the next refresh, 59 down to 0, then starts again.
-            i = i == 0 ? 59 : i - 1;
-            stopwatch.Text = i.ToString();
+            secondsLeft = secondsLeft == 0 ? 59 : secondsLeft - 1;
+            stopwatch.Text = secondsLeft.ToString();
         }
 
         private void timer2_Tick(object sender, EventArgs e)

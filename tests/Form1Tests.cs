@@ -99,7 +99,7 @@ public class Form1Tests : IDisposable
             Assert.Equal("59", Field<Label>(form, "stopwatch").Text);
             Tick(form, "timer1");
             Assert.Equal("58", Field<Label>(form, "stopwatch").Text);
-            form.i = 0;
+            form.secondsLeft = 0;
             Tick(form, "timer1");
             Assert.Equal("59", Field<Label>(form, "stopwatch").Text);
         }
